@@ -1147,13 +1147,13 @@ namespace DigitalRune.Windows.Docking
 
 
     /// <summary>
-    /// Hide and Normal draw no background. Hot and Pressed are filled; any other state gets only
+    /// Hidden and Normal draw no background. Hot and Pressed are filled; any other state gets only
     /// the border. The border is Width-1 by Height-1 because DrawRectangle paints one pixel past
     /// the given size.
     /// </summary>
     private void DrawButtonBackground(Graphics graphics, Rectangle rectangle, DockPanelButtonState state, Color foreColor)
     {
-      if (state == DockPanelButtonState.Hide || state == DockPanelButtonState.Normal)
+      if (state == DockPanelButtonState.Hidden || state == DockPanelButtonState.Normal)
         return;
 
       Color borderColor = (state == DockPanelButtonState.Pressed) ? ColorTable.ButtonPressedBorder : ColorTable.ButtonSelectedHighlightBorder;
