@@ -250,7 +250,7 @@ namespace DigitalRune.Windows.Docking
         graphics.FillRectangle(brush, rectangle.Left + 1, rectangle.Top, rectangle.Width - 2, ToolWindowStripGapTop);
 
       using (Pen pen = new Pen(ColorTable.ActiveTabBorder))
-        graphics.DrawLine(pen, rectangle.Left + 1, rectangle.Top + ToolWindowStripGapTop, rectangle.Width - 2, rectangle.Top + ToolWindowStripGapTop);
+        graphics.DrawLine(pen, rectangle.Left + 1, rectangle.Top + ToolWindowStripGapTop, rectangle.Right - 2, rectangle.Top + ToolWindowStripGapTop);
 
       // Starts one pixel above the strip, so the top edge lies outside it and the bottom edge
       // falls on its last row.

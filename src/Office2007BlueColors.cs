@@ -23,7 +23,7 @@ namespace DigitalRune.Windows.Docking
     public static readonly Color ButtonSelectedHighlight = Color.FromArgb(255, 245, 204);
     public static readonly Color MenuBorder = Color.FromArgb(101, 147, 207);
     public static readonly Color ToolStripBackground = Color.FromArgb(191, 219, 255);
-    public static readonly Color ToolStripBorder = Color.FromArgb(111, 157, 217);
+    public static readonly Color ToolStripBorder = Color.FromArgb(101, 147, 207);
     public static readonly Color ToolStripGradientBegin = Color.FromArgb(227, 239, 255);
     public static readonly Color ToolStripPanelGradientBegin = Color.FromArgb(191, 219, 255);
     public static readonly Color ToolStripPanelGradientEnd = Color.FromArgb(144, 180, 230);
@@ -33,7 +33,7 @@ namespace DigitalRune.Windows.Docking
     /// The dark blue of the theme's labels, readable on the light blue captions and tabs.
     /// </summary>
     public static readonly Color CaptionText = Color.FromArgb(21, 66, 139);
-    public static readonly Color ApplicationWorkspace = Color.FromArgb(101, 147, 207);
+    public static readonly Color ApplicationWorkspace = Color.FromArgb(144, 172, 210);
     public static readonly Color FormBackground = Color.FromArgb(223, 236, 255);
   }
 }

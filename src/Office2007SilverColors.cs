@@ -23,7 +23,7 @@ namespace DigitalRune.Windows.Docking
     public static readonly Color ButtonSelectedHighlight = Color.FromArgb(255, 245, 204);
     public static readonly Color MenuBorder = Color.FromArgb(134, 134, 134);
     public static readonly Color ToolStripBackground = Color.FromArgb(208, 212, 221);
-    public static readonly Color ToolStripBorder = Color.FromArgb(154, 160, 170);
+    public static readonly Color ToolStripBorder = Color.FromArgb(111, 112, 116);
     public static readonly Color ToolStripGradientBegin = Color.FromArgb(243, 244, 250);
     public static readonly Color ToolStripPanelGradientBegin = Color.FromArgb(208, 212, 221);
     public static readonly Color ToolStripPanelGradientEnd = Color.FromArgb(176, 182, 188);
