@@ -1350,6 +1350,7 @@ namespace DigitalRune.Windows.Docking
     public override int GetDocumentTabWidth(string text, int tabHeight, bool showIcon)
     {
       var textSize = TextRenderer.MeasureText(text, DefaultFontBold, new Size(DocumentTabMaxWidth, tabHeight), DocumentTextFormat);
+      textSize.Width = Math.Min(textSize.Width, DocumentTabMaxWidth);
 
       if (showIcon)
         return DocumentIconGapLeft + DocumentIconWidth + DocumentIconGapRight + DocumentTextGapLeft + textSize.Width + DocumentTextGapRight;
