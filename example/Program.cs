@@ -13,6 +13,10 @@ namespace DigitalRune.Windows.Docking.Example
   {
     private static readonly string[] _looks = { "Professional", "System", "VisualStyles", "Office2003", "Office2007Blue", "Office2007Silver", "Office2007Black" };
 
+    private static readonly Bitmap _toolboxImage = SystemIcons.Warning.ToBitmap();
+
+    private static readonly Bitmap _serverExplorerImage = SystemIcons.Shield.ToBitmap();
+
 
     [STAThread]
     private static int Main(string[] args)
@@ -122,10 +126,10 @@ namespace DigitalRune.Windows.Docking.Example
       // Auto-hide tabs, one not top-down and one top-down, and an auto-hide window for each side.
       Rectangle autoHideStrip = new Rectangle(330, 240, 560, renderer.AutoHideStripHeight);
       Rectangle autoHideTab = new Rectangle(autoHideStrip.X + renderer.AutoHideTabGapLeft, autoHideStrip.Y + renderer.AutoHideTabGapTop, renderer.GetAutoHideTabWidth(autoHideStrip, "Toolbox"), autoHideStrip.Height - renderer.AutoHideTabGapTop);
-      renderer.DrawAutoHideTab(g, autoHideTab, SystemIcons.Warning.ToBitmap(), "Toolbox", false);
+      renderer.DrawAutoHideTab(g, autoHideTab, _toolboxImage, "Toolbox", false);
       autoHideTab.X = autoHideTab.Right + renderer.AutoHideTabGapBetween;
       autoHideTab.Width = renderer.GetAutoHideTabWidth(autoHideStrip, "Server Explorer");
-      renderer.DrawAutoHideTab(g, autoHideTab, SystemIcons.Shield.ToBitmap(), "Server Explorer", true);
+      renderer.DrawAutoHideTab(g, autoHideTab, _serverExplorerImage, "Server Explorer", true);
 
       AutoHideWindowState[] sides = { AutoHideWindowState.Top, AutoHideWindowState.Bottom, AutoHideWindowState.Left, AutoHideWindowState.Right };
       for (int i = 0; i < sides.Length; i++)

@@ -23,25 +23,37 @@ namespace DigitalRune.Windows.Docking.Tests
       DockPanelRenderer renderer;
       switch (look)
       {
+        case "Professional":
+          table = new DockPanelProfessionalColorTable();
+          renderer = new DockPanelProfessionalRenderer();
+          break;
         case "ProfessionalWithSilverTable":
           table = new DockPanelOffice2007SilverColorTable();
-          renderer = new DockPanelProfessionalRenderer(table);
+          renderer = new DockPanelProfessionalRenderer(new DockPanelOffice2007SilverColorTable());
+          break;
+        case "System":
+          table = new DockPanelSystemColorTable();
+          renderer = new DockPanelSystemRenderer();
+          break;
+        case "VisualStyles":
+          table = new DockPanelVisualStylesColorTable();
+          renderer = new DockPanelVisualStylesRenderer();
+          break;
+        case "Office2003":
+          table = new DockPanelOffice2003ColorTable();
+          renderer = new DockPanelOffice2003Renderer();
+          break;
+        case "Office2007":
+          table = new DockPanelOffice2007BlueColorTable();
+          renderer = new DockPanelOffice2007Renderer();
           break;
         case "Office2007Silver":
           table = new DockPanelOffice2007SilverColorTable();
           renderer = new DockPanelOffice2007Renderer(new DockPanelOffice2007SilverColorTable());
           break;
-        case "Office2007Black":
+        default:
           table = new DockPanelOffice2007BlackColorTable();
           renderer = new DockPanelOffice2007Renderer(new DockPanelOffice2007BlackColorTable());
-          break;
-        default:
-          table = look == "Professional" ? new DockPanelProfessionalColorTable()
-            : look == "System" ? new DockPanelSystemColorTable()
-            : look == "VisualStyles" ? new DockPanelVisualStylesColorTable()
-            : look == "Office2003" ? (DockPanelProfessionalColorTable)new DockPanelOffice2003ColorTable()
-            : new DockPanelOffice2007BlueColorTable();
-          renderer = Paint.CreateRenderer(look);
           break;
       }
 
