@@ -187,6 +187,7 @@ namespace DigitalRune.Windows.Docking
                     new Point(0 + rectangle.Width, 0),
                     new Point(0, 0 + rectangle.Height)};
       graphics.DrawImage(image, destPoints, imageRectangle, GraphicsUnit.Pixel, imageAttributes);
+      imageAttributes.Dispose();
     }
 
 
@@ -197,7 +198,9 @@ namespace DigitalRune.Windows.Docking
         return;
 
       // Background
-      using (LinearGradientBrush brush = new LinearGradientBrush(rectangle, ColorTable.ActiveCaptionGradientBegin, ColorTable.ActiveCaptionGradientEnd, LinearGradientMode.Vertical))
+      Color gradientBegin = isActive ? ColorTable.ActiveCaptionGradientBegin : ColorTable.InactiveCaptionGradientBegin;
+      Color gradientEnd = isActive ? ColorTable.ActiveCaptionGradientEnd : ColorTable.InactiveCaptionGradientEnd;
+      using (LinearGradientBrush brush = new LinearGradientBrush(rectangle, gradientBegin, gradientEnd, LinearGradientMode.Vertical))
         graphics.FillRectangle(brush, rectangle);
 
       // Highlight

@@ -221,6 +221,18 @@ namespace DigitalRune.Windows.Docking
               _boldFont = null;
             }
 
+            if (_font != null)
+            {
+              _font.Dispose();
+              _font = null;
+            }
+
+            if (_autoHideTabGraphicsPath != null)
+            {
+              _autoHideTabGraphicsPath.Dispose();
+              _autoHideTabGraphicsPath = null;
+            }
+
             if (_autoHideStringFormat != null)
             {
               _autoHideStringFormat.Dispose();
@@ -290,7 +302,8 @@ namespace DigitalRune.Windows.Docking
     #region Fonts
 
     /// <summary>
-    /// Returns null once disposed. The first MenuFont read is cached and kept until disposal.
+    /// Returns null once disposed. The first MenuFont read is cached and kept until the user's
+    /// settings change or disposal.
     /// </summary>
     protected virtual Font DefaultFont
     {
@@ -933,8 +946,8 @@ namespace DigitalRune.Windows.Docking
     #region Methods
 
     /// <summary>
-    /// Drops the bold font so the next DefaultFontBold read builds a new one. The base handler runs
-    /// afterwards.
+    /// Drops the bold font and the cached menu font so the next reads build new ones from the new
+    /// settings. The base handler runs afterwards.
     /// </summary>
     protected override void OnUserPreferenceChanged(object sender, UserPreferenceChangedEventArgs e)
     {
@@ -943,6 +956,8 @@ namespace DigitalRune.Windows.Docking
         _boldFont.Dispose();
         _boldFont = null;
       }
+
+      _font = null;
 
       base.OnUserPreferenceChanged(sender, e);
     }
@@ -1053,14 +1068,14 @@ namespace DigitalRune.Windows.Docking
       rectImage.X += AutoHideImageGapLeft;
       rectImage.Y += AutoHideImageGapTop;
 
-      // The ratio is integer-divided before multiplying, so the image width grows only in whole
-      // multiples of 16: an available height of 24 gives 16, and 32 gives 32.
+      // The image width grows with the available height as in GetAutoHideTabWidth: an available
+      // height of 24 gives 24.
       int verticalImageHeight = rectangle.Height - AutoHideImageGapTop - AutoHideImageGapBottom;
       int autoHideImageWidth = AutoHideImageWidth;
 
       if (verticalImageHeight > AutoHideImageHeight)
       {
-        autoHideImageWidth = AutoHideImageWidth * (verticalImageHeight / AutoHideImageHeight);
+        autoHideImageWidth = AutoHideImageWidth * verticalImageHeight / AutoHideImageHeight;
       }
 
       rectImage.Height = verticalImageHeight;
@@ -1208,6 +1223,7 @@ namespace DigitalRune.Windows.Docking
       points[2].Y = points[1].Y + rectangle.Height;
 
       graphics.DrawImage(image, points, rectImage, GraphicsUnit.Pixel, attrib);
+      attrib.Dispose();
     }
 
 
@@ -1382,7 +1398,7 @@ namespace DigitalRune.Windows.Docking
       if (icon != null)
       {
         var leftGap = DocumentIconGapLeft + DocumentIconWidth + DocumentIconGapRight + DocumentTextGapLeft;
-        var rightGap = DocumentTabGapRight;
+        var rightGap = DocumentTextGapRight;
 
         rectTab.X += leftGap;
         rectTab.Width -= leftGap + rightGap;

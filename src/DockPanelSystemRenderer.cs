@@ -144,6 +144,7 @@ namespace DigitalRune.Windows.Docking
       destPara[2].X = destPara[0].X;
       destPara[2].Y = destPara[1].Y + rectangle.Height;
       graphics.DrawImage(image, destPara, srcRect, GraphicsUnit.Pixel, attributes);
+      attributes.Dispose();
     }
 
 

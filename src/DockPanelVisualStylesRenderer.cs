@@ -71,7 +71,9 @@ namespace DigitalRune.Windows.Docking
                 // The caller's Graphics is shared, so the saved transform is restored before any
                 // later drawing.
                 graphics.Transform = oldMatrix;
+                oldMatrix.Dispose();
                 g.Dispose();
+                image.Dispose();
             }
             else
             {
@@ -234,7 +236,9 @@ namespace DigitalRune.Windows.Docking
                 graphics.DrawImage(image, rectangle.X, 1, rectangle.Width, rectangle.Height);
 
                 graphics.Transform = oldMatrix;
+                oldMatrix.Dispose();
                 g.Dispose();
+                image.Dispose();
 
                 // Inactive tabs get a border line along the edge that faces the pane, drawn at the
                 // adjusted top.
