@@ -484,10 +484,10 @@ namespace DigitalRune.Windows.Docking
     {
       get
       {
-        int imageHeight = AutoHideTextGapTop + AutoHideFont.Height + AutoHideTextGapBottom;
-        int textHeight = AutoHideImageGapTop + AutoHideImageHeight + AutoHideImageGapBottom;
+        int textHeight = AutoHideTextGapTop + AutoHideFont.Height + AutoHideTextGapBottom;
+        int imageHeight = AutoHideImageGapTop + AutoHideImageHeight + AutoHideImageGapBottom;
 
-        return Math.Max(imageHeight, textHeight) + AutoHideTabGapTop;
+        return Math.Max(textHeight, imageHeight) + AutoHideTabGapTop;
       }
     }
 
