@@ -1178,8 +1178,6 @@ namespace DigitalRune.Windows.Docking
         Brush brush = new SolidBrush(backgroundColor);
         graphics.FillRectangle(brush, rectangle);
         brush.Dispose();
-
-        borderColor = (state == DockPanelButtonState.Pressed) ? ColorTable.ButtonPressedBorder : ColorTable.ButtonSelectedHighlightBorder;
       }
 
       Pen pen = new Pen(borderColor, ButtonBorder);
@@ -1280,9 +1278,7 @@ namespace DigitalRune.Windows.Docking
 
       if (isActive)
       {
-        var renderWithVisualStyles = Application.RenderWithVisualStyles;
-
-        if (renderWithVisualStyles)
+        if (Application.RenderWithVisualStyles)
         {
           using (LinearGradientBrush brush = new LinearGradientBrush(
             rectangle,
