@@ -1556,7 +1556,7 @@ namespace DigitalRune.Windows.Docking
         Rectangle rect = new Rectangle(rectangle.X + 1, rectangle.Y - 3,
           rectangle.Width - 2, rectangle.Height + 1);
 
-        Rectangle rectLeft = new Rectangle(rectangle.X + 1, rectangle.Y,
+        Rectangle rectFill = new Rectangle(rectangle.X + 1, rectangle.Y,
           rectangle.Width - 2, rectangle.Height - 2);
 
         Color startColor = ColorTable.ActiveToolTabGradientBegin;
@@ -1565,11 +1565,11 @@ namespace DigitalRune.Windows.Docking
         if (rect.Width <= 0 || rect.Height <= 0)
           return;
 
-        if (rectLeft.Width <= 0 || rectLeft.Height <= 0)
+        if (rectFill.Width <= 0 || rectFill.Height <= 0)
           return;
 
         using (Brush brush = new LinearGradientBrush(rect, startColor, endColor, LinearGradientMode.Vertical))
-          graphics.FillRectangle(brush, rectLeft);
+          graphics.FillRectangle(brush, rectFill);
 
         // The outline is open at the top, where the tab joins the strip line, and its bottom
         // corners are cut by 2 pixels.
