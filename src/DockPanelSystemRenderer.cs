@@ -193,7 +193,7 @@ namespace DigitalRune.Windows.Docking
 
       // Both left polylines skip the top-left corner pixels, which gives the tab a bevelled corner
       // 2 pixels wide.
-      Point[] leftLine = new Point[4]
+      Point[] outerLeftLine = new Point[4]
       {
                 new Point(rectangle.X, rectangle.Y + rectangle.Height - 1),
                 new Point(rectangle.X, rectangle.Y + 2),
@@ -201,7 +201,7 @@ namespace DigitalRune.Windows.Docking
                 new Point(rectangle.X + rectangle.Width - 2, rectangle.Y)
       };
 
-      Point[] topLine = new Point[4]
+      Point[] innerLeftLine = new Point[4]
       {
                 new Point(rectangle.X + 1, rectangle.Y + rectangle.Height - 1),
                 new Point(rectangle.X + 1, rectangle.Y + 2),
@@ -209,13 +209,13 @@ namespace DigitalRune.Windows.Docking
                 new Point(rectangle.X + rectangle.Width - 2, rectangle.Y + 1)
       };
 
-      Point[] rightLine = new Point[2]
+      Point[] innerRightLine = new Point[2]
       {
                 new Point(rectangle.X + rectangle.Width - 2, rectangle.Y + 1),
                 new Point(rectangle.X + rectangle.Width - 2, rectangle.Y + rectangle.Height - 1)
       };
 
-      Point[] bottomLine = new Point[2]
+      Point[] outerRightLine = new Point[2]
       {
                 new Point(rectangle.X + rectangle.Width - 1, rectangle.Y + 2),
                 new Point(rectangle.X + rectangle.Width - 1, rectangle.Y + rectangle.Height - 1)
@@ -223,10 +223,10 @@ namespace DigitalRune.Windows.Docking
 
       // Light pens go on the left and top edges and dark pens on the right edge, so the tab looks
       // raised. The order does not matter because the lines do not overlap.
-      graphics.DrawLines(SystemPens.ControlLightLight, leftLine);
-      graphics.DrawLines(SystemPens.ControlLight, topLine);
-      graphics.DrawLines(SystemPens.ControlDark, rightLine);
-      graphics.DrawLines(SystemPens.ControlDarkDark, bottomLine);
+      graphics.DrawLines(SystemPens.ControlLightLight, outerLeftLine);
+      graphics.DrawLines(SystemPens.ControlLight, innerLeftLine);
+      graphics.DrawLines(SystemPens.ControlDark, innerRightLine);
+      graphics.DrawLines(SystemPens.ControlDarkDark, outerRightLine);
     }
   }
 }
