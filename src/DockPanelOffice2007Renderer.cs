@@ -184,8 +184,8 @@ namespace DigitalRune.Windows.Docking
       // size, placed at the graphics origin.
       Point[] destPoints = {
                     new Point(0, 0),
-                    new Point(0 + rectangle.Width, 0),
-                    new Point(0, 0 + rectangle.Height)};
+                    new Point(rectangle.Width, 0),
+                    new Point(0, rectangle.Height)};
       graphics.DrawImage(image, destPoints, imageRectangle, GraphicsUnit.Pixel, imageAttributes);
       imageAttributes.Dispose();
     }
