@@ -232,13 +232,13 @@ namespace DigitalRune.Windows.Docking
       // window gets a gradient from -100 to 500.
       Point point = new Point(0, 0);
       Point pointBelow = new Point(0, mainWindow.ClientRectangle.Height);
-      Point point2 = mainWindow.PointToScreen(point);
-      point2 = child.PointToClient(point2);
+      Point pointTop = mainWindow.PointToScreen(point);
+      pointTop = child.PointToClient(pointTop);
 
-      Point point3 = mainWindow.PointToScreen(pointBelow);
-      point3 = child.PointToClient(point3);
+      Point pointBottom = mainWindow.PointToScreen(pointBelow);
+      pointBottom = child.PointToClient(pointBottom);
 
-      using (LinearGradientBrush brush = new LinearGradientBrush(point2, point3, ColorTable.DockPanelGradientBegin, ColorTable.DockPanelGradientEnd))
+      using (LinearGradientBrush brush = new LinearGradientBrush(pointTop, pointBottom, ColorTable.DockPanelGradientBegin, ColorTable.DockPanelGradientEnd))
         graphics.FillRectangle(brush, child.ClientRectangle);
     }
 
